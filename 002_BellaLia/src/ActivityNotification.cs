@@ -39,8 +39,8 @@ namespace BellaLia
             string imageSize = WindowHelper.GetWindowScaleImageSize(this);
             // Both images replace the designer's default images with versions chosen for this
             // window's scale.
-            btnCancel.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgBtnCross, imageSize, isReturnOriginal: false);
-            imgActivityNotification.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgNotificationAlertIcon, imageSize, isReturnOriginal: false);
+            btnCancel.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgBtnCross, imageSize, isSelectedImage: false);
+            imgActivityNotification.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgNotificationAlertIcon, imageSize, isSelectedImage: false);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

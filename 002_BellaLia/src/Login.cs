@@ -7,12 +7,12 @@ using Newtonsoft.Json;
 using static BellaLia.Helper.APIUrlHelper;
 using static BellaLia.Common.SharedTimer;
 using System.Runtime.InteropServices;
-using BellaLia.Service.DBHandlerService;
-using static BellaLia.Service.DBHandlerService.UserDetailsService;
 using Microsoft.AspNetCore.SignalR.Client;
 
 namespace BellaLia
 {
+    using static BellaLia.Service.DBHandlerService;
+
     /// <summary>
     /// Handles user login with tenant support.
     /// </summary>

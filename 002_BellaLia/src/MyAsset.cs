@@ -1,6 +1,6 @@
 using Elbeto.Admin.AssetManagement.Assets.Dtos;
 using BellaLia.Common;
-using BellaLia.Service.DBHandlerService;
+using static BellaLia.Service.DBHandlerService;
 using BellaLia.DTOModel;
 using BellaLia.Helper;
 using BellaLia.Properties;

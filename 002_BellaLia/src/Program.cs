@@ -1,10 +1,8 @@
-using AutoUpdaterDotNET;
 using SignalR_Implementation;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using BellaLia.Common;
-using BellaLia.Core;
 using BellaLia.Helper;
 using BellaLia.Service;
 

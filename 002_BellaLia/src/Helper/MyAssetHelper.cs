@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using Elbeto.Admin.AssetManagement.Assets.Dtos;
 using BellaLia.Common;
 using BellaLia.DTOModel;
-using BellaLia.Service.DBHandlerService;
+using BellaLia.Service;
 
 namespace BellaLia.Helper
 {

@@ -4,10 +4,11 @@ using Elbeto.Admin.TrackerApplication.Dtos;
 using BellaLia.Common;
 using BellaLia.DTOModel;
 using BellaLia.Service;
-using BellaLia.Service.DBHandlerService;
 
 namespace BellaLia.Helper
 {
+    using static BellaLia.Service.DBHandlerService;
+
     /// <summary>
     /// Uploads offline .trkd tracker records from Documents\DesktopTracker on a timer, deletes the
     /// files the server accepts, and records the last sync time.

@@ -45,6 +45,13 @@ namespace BellaLia.Helper
                 LoggerService.logger.Debug("LogUniqueId property set");
             }
 
+            if (!string.IsNullOrEmpty(data.AppBaseUrl))
+            {
+                Properties.Settings.Default.AppBaseUrl = data.AppBaseUrl;
+                isPropertySet = true;
+                LoggerService.logger.Debug("AppBaseUrl property set");
+            }
+
             if (data.SelectedProjectId.HasValue)
             {
                 Properties.Settings.Default.SelectedProjectId = (int)data.SelectedProjectId;
@@ -217,6 +224,7 @@ namespace BellaLia.Helper
                 {
                     Activity = Properties.Settings.Default.Activity,
                     LogUniqueId = Properties.Settings.Default.LogUniqueId,
+                    AppBaseUrl = Properties.Settings.Default.AppBaseUrl,
                     SelectedProjectId = Properties.Settings.Default.SelectedProjectId,
                     ProjectListData = Properties.Settings.Default.ProjectListData,
                     SyncDataList = Properties.Settings.Default.SyncDataList,

@@ -2,10 +2,11 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using BellaLia.Authenticate;
 using BellaLia.Service;
-using BellaLia.Service.DBHandlerService;
 
 namespace BellaLia.Helper
 {
+    using static BellaLia.Service.DBHandlerService;
+
     public class TokenHelper
     {
         /// <summary>

@@ -3,10 +3,11 @@ using System.Timers;
 using Elbeto.Admin.UserAttentiveness.Dtos;
 using BellaLia.Common;
 using BellaLia.Service;
-using BellaLia.Service.DBHandlerService;
 
 namespace BellaLia.Helper
 {
+    using static BellaLia.Service.DBHandlerService;
+
     /// <summary>
     /// On a timer, uploads locally stored attentiveness results not yet marked submitted, then asks
     /// the service to delete submitted ones.

@@ -10,7 +10,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using BellaLia.Common;
 using BellaLia.DTOModel;
-using BellaLia.Service.DBHandlerService;
+using static BellaLia.Service.DBHandlerService;
 using Newtonsoft.Json;
 using System.Management;
 

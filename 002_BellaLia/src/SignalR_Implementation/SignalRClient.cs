@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using BellaLia;
 using BellaLia.Common;
 using BellaLia.Helper;
-using BellaLia.Service.DBHandlerService;
+using static BellaLia.Service.DBHandlerService;
 
 
 namespace SignalR_Implementation
