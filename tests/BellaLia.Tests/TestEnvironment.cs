@@ -1,0 +1,168 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using BellaLia.Common;
+using BellaLia.DTOModel;
+using BellaLia.Helper;
+using BellaLia.Service;
+
+namespace BellaLia.Tests
+{
+    /// <summary>
+    /// All tests share one process-wide program state (settings, database, timers), so they run
+    /// one after another in this collection, with the server stand-in started once for them.
+    /// </summary>
+    [CollectionDefinition(Name)]
+    public class TrackerCollection : ICollectionFixture<TestServer>
+    {
+        public const string Name = "Tracker";
+    }
+
+    /// <summary>
+    /// Starts the server stand-in on a free port of 127.0.0.1 for the test run and stops it after.
+    /// </summary>
+    public sealed class TestServer : IDisposable
+    {
+        private readonly Process process;
+
+        public TestServer()
+        {
+            string serverDll = Environment.GetEnvironmentVariable("ELBETO_SERVER_DLL")
+                ?? Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "ElbetoServer", "bin", "Debug", "net10.0", "ElbetoServer.dll"));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            BaseUrl = $"http://127.0.0.1:{port}";
+            process = Process.Start(new ProcessStartInfo("dotnet", $"\"{serverDll}\" {port}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            using var client = new HttpClient();
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (true)
+            {
+                try
+                {
+                    if (client.GetAsync(BaseUrl).Result.IsSuccessStatusCode) break;
+                }
+                catch (AggregateException) when (DateTime.Now < deadline)
+                {
+                }
+                Thread.Sleep(300);
+            }
+        }
+
+        public string BaseUrl { get; }
+
+        /// <summary>What the server holds, as its admin view shows it.</summary>
+        public Newtonsoft.Json.Linq.JObject State()
+        {
+            using var client = new HttpClient();
+            return Newtonsoft.Json.Linq.JObject.Parse(client.GetStringAsync(BaseUrl + "/admin/state").Result);
+        }
+
+        public void Post(string path, object body)
+        {
+            using var client = new HttpClient();
+            var content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
+            client.PostAsync(BaseUrl + path, content).Result.EnsureSuccessStatusCode();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                process.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+    }
+
+    internal static class TestEnvironment
+    {
+        public const string AlicePassword = "Alice#2026";
+
+        static TestEnvironment()
+        {
+            DBHandlerService.Initialize();
+        }
+
+        /// <summary>
+        /// A signed-out program with no stored settings, data, tracker logs or running session.
+        /// </summary>
+        public static void Reset(string? appBaseUrl = null)
+        {
+            if (SharedTimer.IsStart)
+            {
+                SharedTimer.Stop().Wait();
+            }
+            SharedTimer.CurrentAppMode = Elbeto.Admin.TrackerApplication.LogForEnum.Tracker;
+            SettingPropertyHelper.ClearProperties();
+            Properties.Settings.Default.AppBaseUrl = appBaseUrl ?? string.Empty;
+            SettingPropertyHelper.SaveProperties();
+            DBHandlerService.UserDetailsService.ClearTable();
+            DBHandlerService.DesktopAuthenticationService.ClearTable();
+            DBHandlerService.AppsService.ClearApps();
+            DBHandlerService.TrackerService.ClearTable();
+            DBHandlerService.DbHelper.Truncate(DesktopTrackerVariable.UserAttentivenessTable);
+            APIRequestHelper.DesktopAuthToken = null;
+            if (Directory.Exists(TrackerFolder))
+            {
+                Directory.Delete(TrackerFolder, true);
+            }
+        }
+
+        public static string TrackerFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DesktopTracker");
+
+        /// <summary>
+        /// Signs in through the Login form as a user does: fields typed, the login button pressed.
+        /// Returns once the form has closed or shown a message.
+        /// </summary>
+        public static void SignInThroughLoginForm(string userName, string password, string? tenancyName = null)
+        {
+            Ui.Invoke(() =>
+            {
+                var login = new Login();
+                login.Show();
+                SignInWith(login, userName, password, tenancyName);
+                return login;
+            });
+        }
+
+        public static void SignInWith(Login login, string userName, string password, string? tenancyName = null)
+        {
+            Field<TextBox>(login, "txtEmail").Text = userName;
+            Field<TextBox>(login, "txtPassword").Text = password;
+            if (tenancyName != null)
+            {
+                Field<TextBox>(login, "txtTenancyName").Text = tenancyName;
+            }
+            Invoke(login, "btnLogin_Click", login, EventArgs.Empty);
+        }
+
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(owner);
+
+        public static object? Invoke(object owner, string name, params object[] arguments) =>
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(owner, arguments);
+
+        /// <summary>Waits until the condition holds, failing after the timeout.</summary>
+        public static void WaitUntil(Func<bool> condition, int timeoutSeconds = 30, string what = "condition")
+        {
+            var deadline = DateTime.Now.AddSeconds(timeoutSeconds);
+            while (!condition())
+            {
+                if (DateTime.Now > deadline)
+                {
+                    throw new TimeoutException($"Timed out waiting for {what}");
+                }
+                Thread.Sleep(100);
+            }
+        }
+    }
+}
