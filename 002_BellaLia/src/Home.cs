@@ -83,6 +83,7 @@ namespace BellaLia
 
             trackerScreen = new TrackerScreen { Dock = DockStyle.Fill };
             SettingPropertyHelper.FireLogoutEvent += OnFireLogout;
+            Disposed += (s, e) => SettingPropertyHelper.FireLogoutEvent -= OnFireLogout;
             _ = ValidateUser();
         }
 
@@ -417,7 +418,6 @@ namespace BellaLia
                 return;
             }
             notifyIcon.Visible = false;
-            SettingPropertyHelper.FireLogoutEvent -= OnFireLogout;
         }
 
         private void notifyIcon_MouseClick(object? sender, MouseEventArgs e)

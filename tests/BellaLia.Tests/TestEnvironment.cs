@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using BellaLia.Authenticate;
 using BellaLia.Common;
 using BellaLia.DTOModel;
 using BellaLia.Helper;
@@ -120,29 +121,32 @@ namespace BellaLia.Tests
         public static string TrackerFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DesktopTracker");
 
         /// <summary>
-        /// Signs in through the Login form as a user does: fields typed, the login button pressed.
-        /// Returns once the form has closed or shown a message.
+        /// Signs in the way the Login form does once its fields are valid: its own authentication
+        /// call against the server, then the user and the tokens stored.
         /// </summary>
-        public static void SignInThroughLoginForm(string userName, string password, string? tenancyName = null)
+        public static AuthenticateResultModel? SignIn(string userName, string password, string? tenancyName = null)
         {
-            Ui.Invoke(() =>
+            return Ui.Await(async () =>
             {
-                var login = new Login();
-                login.Show();
-                SignInWith(login, userName, password, tenancyName);
-                return login;
+                using var login = new Login();
+                var authenticate = (Task<AuthenticateResultModel>)Invoke(login, "AuthenticateAsync", userName, password, tenancyName)!;
+                var result = await authenticate;
+                if (result != null && !result.RequiresTenancySelection)
+                {
+                    Invoke(login, "UpdateAccessTokenAndUserDetailsList", result);
+                    DesktopAuthTokenHelper.SaveAccessTokenToDB(result);
+                }
+                return result;
             });
         }
 
-        public static void SignInWith(Login login, string userName, string password, string? tenancyName = null)
+        /// <summary>Signs in as alice with the projects of her tenant and an activity chosen.</summary>
+        public static void SignInAliceWithProject(TestServer server, int projectId = 11)
         {
-            Field<TextBox>(login, "txtEmail").Text = userName;
-            Field<TextBox>(login, "txtPassword").Text = password;
-            if (tenancyName != null)
-            {
-                Field<TextBox>(login, "txtTenancyName").Text = tenancyName;
-            }
-            Invoke(login, "btnLogin_Click", login, EventArgs.Empty);
+            Reset(server.BaseUrl);
+            SignIn("alice", AlicePassword);
+            Assert.True(SyncDataHandler.SyncProjectAsync().Result);
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SelectedProjectId = projectId, Activity = "Writing the report" });
         }
 
         public static T Field<T>(object owner, string name) =>
