@@ -72,6 +72,14 @@ namespace BellaLia.Tests
             client.PostAsync(BaseUrl + path, content).Result.EnsureSuccessStatusCode();
         }
 
+        /// <summary>Ends a desktop session on the server, as a sign-out elsewhere does.</summary>
+        public void EndSession(string desktopAuthToken)
+        {
+            using var client = new HttpClient();
+            client.DefaultRequestHeaders.Add("VF-API-KEY", desktopAuthToken);
+            client.PostAsync(BaseUrl + "/api/TokenAuth/DesktopLogout", new StringContent("")).Result.EnsureSuccessStatusCode();
+        }
+
         public void Dispose()
         {
             try
@@ -147,6 +155,18 @@ namespace BellaLia.Tests
             SignIn("alice", AlicePassword);
             Assert.True(SyncDataHandler.SyncProjectAsync().Result);
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SelectedProjectId = projectId, Activity = "Writing the report" });
+        }
+
+        /// <summary>Fills the Login form's fields and presses its login button.</summary>
+        public static void SignInWith(Login login, string userName, string password, string? tenancyName = null)
+        {
+            Field<TextBox>(login, "txtEmail").Text = userName;
+            Field<TextBox>(login, "txtPassword").Text = password;
+            if (tenancyName != null)
+            {
+                Field<TextBox>(login, "txtTenancyName").Text = tenancyName;
+            }
+            Invoke(login, "btnLogin_Click", login, EventArgs.Empty);
         }
 
         public static T Field<T>(object owner, string name) =>

@@ -79,21 +79,39 @@ namespace BellaLia.Tests
             DialogHandler = null;
         }
 
+        private static bool isHandlerRunning;
+
+        /// <summary>
+        /// Closes open message boxes; otherwise hands the open forms to DialogHandler, queued
+        /// rather than called here, since the handler may open a message box whose own loop must
+        /// still see this timer tick.
+        /// </summary>
         private static void HandleDialogs()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            var forms = Application.OpenForms.Cast<Form>().Where(form => form != host).ToList();
+            var messageBoxes = forms.Where(form => form.GetType().Name.Contains("MessageBox")).ToList();
+            foreach (var messageBox in messageBoxes)
             {
-                if (form.GetType().Name.Contains("MessageBox"))
-                {
-                    Messages.Enqueue(MessageText(form));
-                    form.DialogResult = MessageBoxAnswer;
-                    form.Close();
-                }
-                else if (form != host)
-                {
-                    DialogHandler?.Invoke(form);
-                }
+                Messages.Enqueue(MessageText(messageBox));
+                messageBox.DialogResult = MessageBoxAnswer;
+                messageBox.Close();
             }
+            if (messageBoxes.Count > 0 || isHandlerRunning || DialogHandler == null)
+            {
+                return;
+            }
+            isHandlerRunning = true;
+            host.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    forms.Where(form => !form.IsDisposed).ToList().ForEach(form => DialogHandler?.Invoke(form));
+                }
+                finally
+                {
+                    isHandlerRunning = false;
+                }
+            }));
         }
 
         private static string MessageText(Form messageBox)
