@@ -128,6 +128,7 @@ namespace BellaLia
             {
                 trackerScreen.RefreshScreen();
                 await trackerScreen.StartZeroClickTracking();
+                await trackerScreen.LoadReportsAsync();
             }
         }
 

@@ -17,8 +17,8 @@ namespace BellaLia.Helper
         {
             LoggerService.logger.Info("Starting SendDataToServerHelper");
             StringCollection durationInfoList = SettingPropertyHelper.GetProperties()?.SyncDataDurationInfoList;
-            // Minutes; a day when no valid entry is stored.
-            int intervalInMinutes = 24 * 60;
+            // Minutes; an hour when no valid entry is stored.
+            int intervalInMinutes = 60;
             string? configuredInterval = SettingPropertyHelper.GetListProperties(durationInfoList, DesktopTrackerVariable.SendUserSystemInfoTimeInterval);
             if (int.TryParse(configuredInterval, out int minutes) && minutes > 0)
             {

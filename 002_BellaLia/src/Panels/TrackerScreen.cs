@@ -142,7 +142,9 @@ namespace BellaLia.Panels
                     selectedProjectName = parts[1];
                 }
             }
-            lblProjectName.Text = string.IsNullOrEmpty(selectedProjectName) ? DesktopTrackerMessage.ProjectNotFound : selectedProjectName;
+            lblProjectName.Text = cmbProjects.Items.Count == 0
+                ? DesktopTrackerMessage.ProjectNotFound
+                : (string.IsNullOrEmpty(selectedProjectName) ? DesktopTrackerMessage.TrackerScreenSelectedProjectIcon : selectedProjectName);
             isLoadingProjects = false;
         }
 
