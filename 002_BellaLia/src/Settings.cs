@@ -19,6 +19,20 @@ namespace BellaLia
             // stored list.
             SetDefaultValues();
             AboutUsPnlData();
+            pnlAboutUs.Click += pnlAboutUs_Click;
+        }
+
+        /// <summary>
+        /// The About panel opens the About window; one at a time, and again after it is closed.
+        /// </summary>
+        private void pnlAboutUs_Click(object? sender, EventArgs e)
+        {
+            if (formAboutUs == null || formAboutUs.IsDisposed)
+            {
+                formAboutUs = new AboutUs();
+            }
+            formAboutUs.Show();
+            formAboutUs.BringToFront();
         }
 
         private async void Settings_Load(object sender, EventArgs e)

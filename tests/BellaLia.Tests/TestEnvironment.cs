@@ -126,6 +126,21 @@ namespace BellaLia.Tests
             }
         }
 
+        /// <summary>
+        /// An xdg-open on PATH that only records the pages it is asked to open, one a line, so
+        /// opening a page is seen without a browser.
+        /// </summary>
+        public static string RecordOpenedPages()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "opened-pages-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string record = Path.Combine(folder, "pages.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$1\" >> '{record}'\n");
+            Process.Start("chmod", $"+x \"{Path.Combine(folder, "xdg-open")}\"")!.WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return record;
+        }
+
         public static string TrackerFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DesktopTracker");
 
         /// <summary>
@@ -167,6 +182,18 @@ namespace BellaLia.Tests
                 Field<TextBox>(login, "txtTenancyName").Text = tenancyName;
             }
             Invoke(login, "btnLogin_Click", login, EventArgs.Empty);
+        }
+
+        /// <summary>The texts of a control and of every control inside it.</summary>
+        public static List<string> Texts(Control root) =>
+            new[] { root.Text }.Concat(root.Controls.Cast<Control>().SelectMany(Texts)).ToList();
+
+        /// <summary>Shows a form on the UI thread and waits for its loading to settle.</summary>
+        public static T Show<T>(Func<T> create, int settleMilliseconds = 1500) where T : Form
+        {
+            var form = Ui.Invoke(() => { var created = create(); created.Show(); return created; });
+            Thread.Sleep(settleMilliseconds);
+            return form;
         }
 
         public static T Field<T>(object owner, string name) =>

@@ -92,9 +92,16 @@ namespace BellaLia.Tests
             var messageBoxes = forms.Where(form => form.GetType().Name.Contains("MessageBox")).ToList();
             foreach (var messageBox in messageBoxes)
             {
-                Messages.Enqueue(MessageText(messageBox));
-                messageBox.DialogResult = MessageBoxAnswer;
-                messageBox.Close();
+                // A message box shown off this thread is closed on its own thread.
+                messageBox.BeginInvoke(new Action(() =>
+                {
+                    if (messageBox.Visible)
+                    {
+                        Messages.Enqueue(MessageText(messageBox));
+                        messageBox.DialogResult = MessageBoxAnswer;
+                        messageBox.Close();
+                    }
+                }));
             }
             if (messageBoxes.Count > 0 || isHandlerRunning || DialogHandler == null)
             {
