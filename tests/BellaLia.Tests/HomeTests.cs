@@ -81,7 +81,7 @@ namespace BellaLia.Tests
 
             TestEnvironment.WaitUntil(() => Ui.Invoke(() => TestEnvironment.Field<Label>(home!, "lblWelcome").Text) == DesktopTrackerMessage.WelcomeText + "Alice Archer", what: "the user's name");
             // The first sign-in brings the projects, the settings and the apps.
-            TestEnvironment.WaitUntil(() => DBHandlerService.AppsService.GetAllApps().Count == 4, what: "the apps");
+            TestEnvironment.WaitForFirstSyncs();
             Assert.Equal(2, SettingPropertyHelper.GetProperties().ProjectListData.Count);
             Assert.False(SettingPropertyHelper.IsSettingsNullorEmpty());
         }
@@ -101,6 +101,7 @@ namespace BellaLia.Tests
 
             SignInThroughTheLoginScreen("carol", "Carol#2026");
             Assert.Contains(DesktopTrackerMessage.LoginResetPasswordExceptionMessage, Ui.Messages);
+            TestEnvironment.WaitForFirstSyncs();
         }
 
         [Fact]
@@ -110,7 +111,7 @@ namespace BellaLia.Tests
             OpenHome();
             TestEnvironment.WaitUntil(() => Screen() is TrackerScreen, what: "the tracker screen");
             var tracker = (TrackerScreen)Screen()!;
-            TestEnvironment.WaitUntil(() => SettingPropertyHelper.GetProperties().ProjectListData?.Count == 2, what: "the projects");
+            TestEnvironment.WaitForFirstSyncs();
 
             Assert.False(Ui.Await(() => tracker.ToogleStartStopButton(LogForEnum.Tracker)));
             Assert.Contains(DesktopTrackerMessage.SelectProjectBeforeStart, Ui.Messages);
@@ -135,6 +136,7 @@ namespace BellaLia.Tests
             TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword);
             OpenHome();
             TestEnvironment.WaitUntil(() => Screen() is TrackerScreen, what: "the tracker screen");
+            TestEnvironment.WaitForFirstSyncs();
 
             Ui.MessageBoxAnswer = DialogResult.No;
             Ui.Invoke(() => TestEnvironment.Invoke(home!, "btnLogout_Click", home!, EventArgs.Empty));
@@ -158,6 +160,7 @@ namespace BellaLia.Tests
             OpenHome();
             TestEnvironment.WaitUntil(() => Screen() is TrackerScreen, what: "the tracker screen");
             var tracker = (TrackerScreen)Screen()!;
+            TestEnvironment.WaitForFirstSyncs();
 
             // The session ends on the server; the next request is refused.
             server.EndSession(APIRequestHelper.DesktopAuthToken!);

@@ -24,6 +24,7 @@ namespace BellaLia.Tests
             TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword);
             home = Ui.Invoke(() => { var form = new Home(); form.Show(); return form; });
             Program.homeForm = home;
+            TestEnvironment.WaitForFirstSyncs();
             if (signalRClient == null)
             {
                 APIUrlHelper.SignalR.SignalRConnectionAPI = server.BaseUrl + "/signalr-chat";
@@ -98,6 +99,7 @@ namespace BellaLia.Tests
             TestEnvironment.WaitUntil(() => TokenHelper.ValidateAccessToken(), what: "the token");
             Assert.Equal(1, DBHandlerService.UserDetailsService.GetUserId());
             TestEnvironment.WaitUntil(() => Ui.Invoke(() => TestEnvironment.Field<Panel>(home, "pnlContent").Controls.OfType<TrackerScreen>().Any()), what: "the tracker screen");
+            TestEnvironment.WaitForFirstSyncs();
         }
     }
 }

@@ -172,6 +172,13 @@ namespace BellaLia.Tests
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SelectedProjectId = projectId, Activity = "Writing the report" });
         }
 
+        /// <summary>
+        /// Waits for the syncs a signed-in Home starts (projects, settings, then apps), so a test
+        /// does not write the settings file while they do.
+        /// </summary>
+        public static void WaitForFirstSyncs() =>
+            WaitUntil(() => DBHandlerService.AppsService.GetAllApps().Count == 4, what: "the syncs after sign-in");
+
         /// <summary>Fills the Login form's fields and presses its login button.</summary>
         public static void SignInWith(Login login, string userName, string password, string? tenancyName = null)
         {

@@ -209,7 +209,7 @@ namespace BellaLia.Panels
                 series.Points.Clear();
                 foreach (var app in appUsage ?? new List<Elbeto.Admin.TrackerApplication.Dtos.AppUsageDto>())
                 {
-                    series.Points.AddXY(app.AppName, Math.Round(app.UsageInMinutes, 1));
+                    series.Points.AddXY(app.AppName, Math.Round(app.UsageInMinutes, 2));
                 }
 
                 var productivity = await AppUsageHelper.GetUserTimeDetailsFromServer(period);
