@@ -89,8 +89,9 @@ namespace BellaLia
 
         /// <summary>
         /// With a stored token the user is signed in: the token goes on the requests, an expired
-        /// access token is renewed, the tracker screen shows and the data a first sign-in lacks is
-        /// synced. Without one, Login shows inside this window and the left bar is off.
+        /// access token is renewed, the tracker screen shows, and the projects and settings are
+        /// synced when missing or older than their sync duration, then the apps. Without one, Login
+        /// shows inside this window and the left bar is off.
         /// </summary>
         public async Task ValidateUser()
         {
@@ -113,11 +114,13 @@ namespace BellaLia
                 ShowUserName(string.IsNullOrWhiteSpace(userDetails.Name) ? userDetails.Email : userDetails.Name, userDetails.Email);
             }
 
-            if (SettingPropertyHelper.GetProperties()?.ProjectListData is not { Count: > 0 })
+            if (SettingPropertyHelper.GetProperties()?.ProjectListData is not { Count: > 0 }
+                || SyncDataHandler.IsSyncDue(DesktopTrackerVariable.ProjectSync, DesktopTrackerVariable.GetProjectSyncDuration))
             {
                 await SyncDataHandler.SyncProjectAsync();
             }
-            if (SettingPropertyHelper.IsSettingsNullorEmpty())
+            if (SettingPropertyHelper.IsSettingsNullorEmpty()
+                || SyncDataHandler.IsSyncDue(DesktopTrackerVariable.SettingSync, DesktopTrackerVariable.GetSettingSyncDuration))
             {
                 await SettingPropertyHelper.SyncSettings();
             }

@@ -54,6 +54,30 @@ namespace BellaLia.Tests
         }
 
         [Fact]
+        public void ACorruptSettingsFileIsDeletedAndSignsTheUserOut()
+        {
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { Activity = "Before the damage" });
+            // The file the settings were just saved to.
+            string userConfig = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData))
+                .GetFiles("user.config", SearchOption.AllDirectories).OrderByDescending(file => file.LastWriteTimeUtc).First().FullName;
+            File.WriteAllText(userConfig, "<configuration><userSettings>");
+            int logouts = 0;
+            Action onLogout = () => logouts++;
+            SettingPropertyHelper.FireLogoutEvent += onLogout;
+            try
+            {
+                SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { Activity = "After the damage" });
+            }
+            finally
+            {
+                SettingPropertyHelper.FireLogoutEvent -= onLogout;
+            }
+
+            Assert.Equal(1, logouts);
+            Assert.DoesNotContain("<configuration><userSettings>", File.Exists(userConfig) ? File.ReadAllText(userConfig) : "");
+        }
+
+        [Fact]
         public void UpdateListReplacesAKeyInPlaceAndAppendsANewOne()
         {
             var list = new StringCollection { "IntervalTime|5", "IdleTime|3" };

@@ -46,5 +46,28 @@ namespace BellaLia.Tests
             Assert.Equal(Environment.MachineName, (string?)sent["MachineName"]);
             Assert.NotNull(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().SyncDataList, DesktopTrackerVariable.UserSystemInfoSync));
         }
+
+        [Fact]
+        public void TheTimedSendGoesOutOnlyOnceTheLastSendIsOlderThanItsDuration()
+        {
+            TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword);
+            string recent = DateTime.Now.AddMinutes(-30).ToString();
+            SettingPropertyHelper.SetProperties(new BellaLia.DTOModel.SettingPropertiesDTO
+            {
+                SyncDataList = new System.Collections.Specialized.StringCollection { DesktopTrackerVariable.UserSystemInfoSync + "|" + recent },
+                SyncDataDurationInfoList = new System.Collections.Specialized.StringCollection { DesktopTrackerVariable.SendUserSystemInfoDuration + "|1" }
+            });
+            string LastSend() => SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().SyncDataList, DesktopTrackerVariable.UserSystemInfoSync)!;
+
+            new SendDataToServerHelper().ProcessAsync().Wait();
+            Assert.Equal(recent, LastSend());
+
+            SettingPropertyHelper.SetProperties(new BellaLia.DTOModel.SettingPropertiesDTO
+            {
+                SyncDataList = SettingPropertyHelper.UpdateList(SettingPropertyHelper.GetProperties().SyncDataList, DesktopTrackerVariable.UserSystemInfoSync, DateTime.Now.AddHours(-2).ToString())
+            });
+            new SendDataToServerHelper().ProcessAsync().Wait();
+            Assert.True(DateTime.Now - DateTime.Parse(LastSend()) < TimeSpan.FromMinutes(1));
+        }
     }
 }

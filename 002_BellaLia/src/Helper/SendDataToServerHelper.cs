@@ -5,8 +5,9 @@ using BellaLia.Service;
 namespace BellaLia.Helper
 {
     /// <summary>
-    /// Sends this machine's system information to the server on a timer while a user is signed in,
-    /// and records the last sync time.
+    /// Checks on a timer (SendUserSystemInfoTimeInterval, minutes) whether this machine's system
+    /// information is due (SendUserSystemInfoDuration, hours) and sends it while a user is signed
+    /// in, recording the last sync time.
     /// </summary>
     public class SendDataToServerHelper
     {
@@ -36,13 +37,15 @@ namespace BellaLia.Helper
         }
 
         /// <summary>
-        /// Skipped without a valid token, and while a previous send is still running.
+        /// Sends when the last send is older than SendUserSystemInfoDuration (hours). Skipped
+        /// without a valid token, and while a previous send is still running.
         /// </summary>
         public async Task ProcessAsync()
         {
-            if (_isProcessing || !TokenHelper.ValidateAccessToken())
+            if (_isProcessing || !TokenHelper.ValidateAccessToken()
+                || !SyncDataHandler.IsSyncDue(DesktopTrackerVariable.UserSystemInfoSync, DesktopTrackerVariable.SendUserSystemInfoDuration))
             {
-                LoggerService.logger.Info("System information not sent: no signed-in user or a send is running");
+                LoggerService.logger.Info("System information not sent: no signed-in user, a send is running, or it is not due");
                 return;
             }
             _isProcessing = true;

@@ -52,6 +52,21 @@ namespace BellaLia.Helper
             return false;
         }
 
+        /// <summary>
+        /// True when the data last synced under syncKey (SyncDataList) is older than the hours set
+        /// under durationKey (SyncDataDurationInfoList, 24 when unset), or was never synced.
+        /// </summary>
+        public static bool IsSyncDue(string syncKey, string durationKey)
+        {
+            var settings = SettingPropertyHelper.GetProperties();
+            if (!DateTime.TryParse(SettingPropertyHelper.GetListProperties(settings?.SyncDataList, syncKey), out DateTime lastSync))
+            {
+                return true;
+            }
+            int hours = int.TryParse(SettingPropertyHelper.GetListProperties(settings?.SyncDataDurationInfoList, durationKey), out int configuredHours) ? configuredHours : 24;
+            return (DateTime.Now - lastSync).TotalMinutes > hours * 60;
+        }
+
         public static async Task SyncSettingsAsync()
         {
             await SettingPropertyHelper.SyncSettings();
