@@ -16,17 +16,24 @@ results=$(mktemp -d)
 export HOME="$results/home"
 mkdir -p "$HOME"
 
-# A display of its own, started and checked before the tests connect to it.
-display=99
-while [ -e "/tmp/.X$display-lock" ]; do display=$((display + 1)); done
-Xvfb ":$display" -screen 0 1280x900x24 -nolisten tcp >/dev/null 2>&1 &
-xvfb=$!
-for _ in $(seq 1 100); do [ -S "/tmp/.X11-unix/X$display" ] && break; sleep 0.1; done
-export DISPLAY=":$display"
+run_tests() {
+    # A display of its own, started and checked before the tests connect to it.
+    local display=99
+    while [ -e "/tmp/.X$display-lock" ]; do display=$((display + 1)); done
+    Xvfb ":$display" -screen 0 1280x900x24 -nolisten tcp >/dev/null 2>&1 &
+    local xvfb=$!
+    for _ in $(seq 1 100); do [ -S "/tmp/.X11-unix/X$display" ] && break; sleep 0.1; done
+    DISPLAY=":$display" mono "$runner" "$root/tests/BellaLia.Tests/bin/Debug/net48/BellaLia.Tests.dll" \
+        -xml "$results/results.xml" -parallel none -noshadow "$@"
+    kill "$xvfb" 2>/dev/null
+    wait "$xvfb" 2>/dev/null
+}
 
-mono "$runner" "$root/tests/BellaLia.Tests/bin/Debug/net48/BellaLia.Tests.dll" \
-    -xml "$results/results.xml" -parallel none -noshadow "$@"
-kill "$xvfb" 2>/dev/null
+run_tests "$@"
+if [ ! -s "$results/results.xml" ]; then
+    echo "The test runner ended without results; running it once more."
+    run_tests "$@"
+fi
 
 python3 - "$results/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

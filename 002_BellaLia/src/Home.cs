@@ -15,7 +15,7 @@ namespace BellaLia
     public partial class Home : Form
     {
         private readonly TrackerScreen trackerScreen;
-        private TrayWindow? trayWindow;
+        private readonly TrayWindow trayWindow;
         private Control? currentScreen;
         private Button? selectedButton;
         private bool isSigningOut;
@@ -82,8 +82,14 @@ namespace BellaLia
             SetLeftBarImages();
 
             trackerScreen = new TrackerScreen { Dock = DockStyle.Fill };
+            // Made once, so it follows every start and stop from then on.
+            trayWindow = new TrayWindow(trackerScreen);
             SettingPropertyHelper.FireLogoutEvent += OnFireLogout;
-            Disposed += (s, e) => SettingPropertyHelper.FireLogoutEvent -= OnFireLogout;
+            Disposed += (s, e) =>
+            {
+                SettingPropertyHelper.FireLogoutEvent -= OnFireLogout;
+                trayWindow.Dispose();
+            };
             _ = ValidateUser();
         }
 
@@ -388,7 +394,7 @@ namespace BellaLia
                 APIRequestHelper.DesktopAuthToken = null;
                 DBHandlerService.UserDetailsService.ClearTable();
                 SettingPropertyHelper.ClearProperties();
-                trayWindow?.Hide();
+                trayWindow.Hide();
                 ShowLogin();
                 LoggerService.logger.Info("Signed out");
             }
@@ -426,10 +432,6 @@ namespace BellaLia
 
         private void notifyIcon_MouseClick(object? sender, MouseEventArgs e)
         {
-            if (trayWindow == null || trayWindow.IsDisposed)
-            {
-                trayWindow = new TrayWindow(trackerScreen);
-            }
             trayWindow.CheckZeroClickOnTrayWindow();
             var workingArea = Screen.PrimaryScreen.WorkingArea;
             trayWindow.StartPosition = FormStartPosition.Manual;
