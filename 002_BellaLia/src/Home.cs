@@ -117,7 +117,7 @@ namespace BellaLia
             if (string.IsNullOrEmpty(lblWelcome.Text))
             {
                 var userDetails = DBHandlerService.UserDetailsService.GetUserDetails();
-                ShowUserName(string.IsNullOrWhiteSpace(userDetails.Name) ? userDetails.Email : userDetails.Name, userDetails.Email);
+                ShowUserName(string.IsNullOrWhiteSpace(userDetails.Name) ? userDetails.Email : $"{userDetails.Name} {userDetails.Surname}".Trim(), userDetails.Email);
             }
 
             if (SettingPropertyHelper.GetProperties()?.ProjectListData is not { Count: > 0 }

@@ -25,7 +25,10 @@ namespace BellaLia.Panels
             InitializeComponent();
             BackColor = WindowHelper.GetDisplayWindowColor();
             cmbReportPeriod.Items.AddRange(new object[] { "Today", "Weekly", "Monthly" });
+            // The first period is chosen without loading: the reports load once the user is signed in.
+            cmbReportPeriod.SelectedIndexChanged -= cmbReportPeriod_SelectedIndexChanged;
             cmbReportPeriod.SelectedIndex = 0;
+            cmbReportPeriod.SelectedIndexChanged += cmbReportPeriod_SelectedIndexChanged;
             PanelHelper.RoundCorners(new Panel[] { pnlTracker, pnlReports }, 20);
             ButtonStyleHelper.RoundButton(btnStartStop);
 
