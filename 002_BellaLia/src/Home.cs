@@ -136,6 +136,8 @@ namespace BellaLia
             if (TokenHelper.ValidateAccessToken())
             {
                 trackerScreen.RefreshScreen();
+                // Zero-click mode keeps tracking running: it starts by itself and Quit is hidden.
+                btnQuit.Visible = !SettingPropertyHelper.CheckZeroClickSetting();
                 await trackerScreen.StartZeroClickTracking();
                 await trackerScreen.LoadReportsAsync();
             }
