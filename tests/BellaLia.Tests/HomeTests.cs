@@ -131,6 +131,22 @@ namespace BellaLia.Tests
         }
 
         [Fact]
+        public void AnExpiredAccessTokenIsRenewedWithTheRefreshTokenOnStart()
+        {
+            var signIn = TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword)!;
+            Properties.Settings.Default.AccessTokenSetting = SettingPropertyHelper.UpdateList(Properties.Settings.Default.AccessTokenSetting,
+                DesktopTrackerVariable.AccessTokenCreationTime, DateTime.UtcNow.AddDays(-2).ToString("O"));
+            SettingPropertyHelper.SaveProperties();
+
+            OpenHome();
+            TestEnvironment.WaitForFirstSyncs();
+
+            string? accessToken = SettingPropertyHelper.GetListProperties(Properties.Settings.Default.AccessTokenSetting, DesktopTrackerVariable.AccessToken);
+            Assert.False(string.IsNullOrEmpty(accessToken));
+            Assert.NotEqual(signIn.AccessToken, accessToken);
+        }
+
+        [Fact]
         public void LogOutAsksThenClearsTheTokenAndSettingsAndShowsLogin()
         {
             TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword);

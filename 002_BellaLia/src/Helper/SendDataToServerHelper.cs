@@ -51,11 +51,7 @@ namespace BellaLia.Helper
             _isProcessing = true;
             try
             {
-                if (await UserSystemInfoHelper.SendUserSystemInfoToServerAsync())
-                {
-                    await UserSystemInfoHelper.UpdateLastSyncTime();
-                    LoggerService.logger.Info("System information sent");
-                }
+                await SyncDataHandler.SyncSystemConfigurationAsync();
             }
             catch (Exception ex)
             {

@@ -235,16 +235,13 @@ namespace BellaLia.Panels
             }
         }
 
-        private static string FormatMinutes(double minutes)
-        {
-            TimeSpan time = TimeSpan.FromMinutes(minutes);
-            return $"{(int)time.TotalHours:00}:{time.Minutes:00}:{time.Seconds:00}";
-        }
+        private static string FormatMinutes(double minutes) => FormatTime(TimeSpan.FromMinutes(minutes));
+
+        private static string FormatTime(TimeSpan time) => $"{(int)time.TotalHours:00}:{time.Minutes:00}:{time.Seconds:00}";
 
         private void UpdateTotalTime()
         {
-            TimeSpan total = DBHandlerService.TrackerService?.GetTrackedTimeForToday() ?? TimeSpan.Zero;
-            lblTotalTime.Text = $"{(int)total.TotalHours:00}:{total.Minutes:00}:{total.Seconds:00}";
+            lblTotalTime.Text = FormatTime(DBHandlerService.TrackerService?.GetTrackedTimeForToday() ?? TimeSpan.Zero);
         }
 
         private void UpdateLastLogSync()
