@@ -56,6 +56,22 @@ namespace BellaLia.Tests
         }
 
         [Fact]
+        public void ARunningSessionLogsEachIntervalByItself()
+        {
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO
+            {
+                ScreenShotSettingList = SettingPropertyHelper.UpdateList(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.IntervalTime, "1")
+            });
+
+            Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
+            TestEnvironment.WaitUntil(() => Directory.Exists(TestEnvironment.TrackerFolder) && Directory.GetFiles(TestEnvironment.TrackerFolder, "*.trkd", SearchOption.AllDirectories).Any(), 90, "the first interval's log");
+
+            Assert.True(SharedTimer.IsStart);
+            var log = Assert.Single(ReadLogsOnDisk());
+            Assert.InRange((log.EndTime - log.StartTime).TotalSeconds, 59, 62);
+        }
+
+        [Fact]
         public void TheOfflineUploaderSendsTheLogsDeletesTheAcceptedFilesAndRecordsTheSync()
         {
             Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
