@@ -173,19 +173,19 @@ namespace BellaLia.Common
             }
             TimeUpdated?.Invoke(null, EventArgs.Empty);
 
-            var screenShotSettingList = SettingPropertyHelper.GetProperties()?.ScreenShotSettingList;
+            var settings = SettingPropertyHelper.GetProperties();
             DateTime now = DateTime.Now;
-            if (now - intervalStart >= TimeSpan.FromMinutes(GetNumberSetting(screenShotSettingList, DesktopTrackerVariable.IntervalTime, 5)))
+            if (now - intervalStart >= TimeSpan.FromMinutes(GetNumberSetting(settings?.ScreenShotSettingList, DesktopTrackerVariable.IntervalTime, 5)))
             {
                 _ = WriteIntervalLogAsync(now, GetLogforEnumForStopTimer());
             }
-            if (now - lastActivityPopup >= TimeSpan.FromMinutes(GetNumberSetting(screenShotSettingList, DesktopTrackerVariable.ActivityPopupTime, 30)))
+            if (now - lastActivityPopup >= TimeSpan.FromMinutes(GetNumberSetting(settings?.ScreenShotSettingList, DesktopTrackerVariable.ActivityPopupTime, 30)))
             {
                 lastActivityPopup = now;
-                string activity = SettingPropertyHelper.GetProperties()?.Activity ?? string.Empty;
+                string activity = settings?.Activity ?? string.Empty;
                 ShowOnHomeThread(() => new ActivityNotification(activity).Show());
             }
-            ShowDueAttentivenessQuestion(now);
+            ShowDueAttentivenessQuestion(settings?.UserAttentivenessTimeSlots, now);
         }
 
         /// <summary>
@@ -356,9 +356,9 @@ namespace BellaLia.Common
         /// <summary>
         /// Shows the question whose time has come and drops it from the planned times.
         /// </summary>
-        private static void ShowDueAttentivenessQuestion(DateTime now)
+        private static void ShowDueAttentivenessQuestion(string? plannedSlots, DateTime now)
         {
-            var times = GetQuestionTimes(SettingPropertyHelper.GetProperties()?.UserAttentivenessTimeSlots);
+            var times = GetQuestionTimes(plannedSlots);
             if (!times.Any(time => time <= now))
             {
                 return;
