@@ -9,11 +9,29 @@ namespace BellaLia.Helper
     /// </summary>
     internal class PanelHelper
     {
+        /// <summary>
+        /// The radius each rounded control has, so a call repeated from a Paint handler neither
+        /// resets the region (which paints again) nor adds another Resize handler.
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Control, object> roundedRadius = new();
+
         public static void RoundCorners(Control control, int radius = 20)
         {
+            if (roundedRadius.TryGetValue(control, out object known))
+            {
+                if ((int)known == radius)
+                {
+                    return;
+                }
+                roundedRadius.Remove(control);
+                roundedRadius.Add(control, radius);
+                ApplyRoundRegion(control, radius);
+                return;
+            }
+            roundedRadius.Add(control, radius);
             ApplyRoundRegion(control, radius);
             // The region is drawn for one size, so it is drawn again whenever the size changes.
-            control.Resize += (s, e) => ApplyRoundRegion(control, radius);
+            control.Resize += (s, e) => ApplyRoundRegion(control, (int)(roundedRadius.TryGetValue(control, out object current) ? current : radius));
         }
 
         public static void RoundCorners(IEnumerable<Control> controls, int radius = 20)
