@@ -39,10 +39,13 @@ namespace BellaLia.Tests
         {
             var tray = Ui.Invoke(() => { var window = new TrayWindow(tracker); window.Show(); return window; });
             var startStop = TestEnvironment.Field<Button>(tray, "btnTrayTimerStartStop");
+            Ui.Invoke(() => TestEnvironment.Field<TextBox>(tracker, "txtActivity").Text = "Attentiveness run");
 
             Ui.Invoke(() => TestEnvironment.Invoke(tray, "btnTrayStartStop_Click", tray, EventArgs.Empty));
             TestEnvironment.WaitUntil(() => SharedTimer.IsStart, what: "tracking");
             Assert.Equal("Stop", Ui.Invoke(() => startStop.Text));
+            // The popup shows the activity the session started with, typed on the tracker screen.
+            Assert.Equal("Attentiveness run", Ui.Invoke(() => TestEnvironment.Field<TextBox>(tray, "txtActivity").Text));
 
             Ui.Invoke(() =>
             {

@@ -93,7 +93,7 @@ namespace BellaLia.Common
 
             CurrentAppMode = logFor;
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { LogUniqueId = Guid.NewGuid().ToString() });
-            DBHandlerService.TrackerService.LogActivity(settings.Activity);
+            ChangeActivity();
             sessionStart = intervalStart = lastActivityPopup = DateTime.Now;
             IsStart = true;
             PlanAttentivenessQuestions();
