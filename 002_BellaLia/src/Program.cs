@@ -205,7 +205,7 @@ namespace BellaLia
         /// </summary>
         private static void StartApponWindowStart()
         {
-            string runOnStartup = SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.RunOnStartup);
+            string runOnStartup = SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties()?.ScreenShotSettingList, DesktopTrackerVariable.RunOnStartup);
             // Only the exact, case-sensitive "True" enables auto-start. A missing or other value
             // removes the entry.
             var isRunOnStartup = !string.IsNullOrEmpty(runOnStartup) && runOnStartup == "True";
