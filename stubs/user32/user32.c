@@ -153,8 +153,9 @@ int GetLastInputInfo(LASTINPUTINFO *info)
     unsigned long idle = saver->idle;
     XFree(saver);
     if (!ok) return 0;
+    /* The clock Mono's Environment.TickCount reads, so dwTime is never later than the tick count. */
     struct timespec now;
-    clock_gettime(CLOCK_MONOTONIC, &now);
+    clock_gettime(CLOCK_MONOTONIC_COARSE, &now);
     uint32_t ticks = (uint32_t)((uint64_t)now.tv_sec * 1000 + now.tv_nsec / 1000000);
     info->dwTime = ticks - (uint32_t)idle;
     return 1;
