@@ -65,10 +65,41 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
+        /// <summary>The chart that holds the series of these points, repainted when they change.</summary>
+        internal Chart Chart { get; set; }
+
         public int AddXY(object xValue, double yValue)
         {
             Add(new DataPoint { XValue = xValue, YValue = yValue });
             return Count - 1;
+        }
+
+        protected override void InsertItem(int index, DataPoint item)
+        {
+            base.InsertItem(index, item);
+            Chart?.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Chart?.Invalidate();
+        }
+    }
+
+    public class SeriesCollection : Collection<Series>
+    {
+        private readonly Chart chart;
+
+        internal SeriesCollection(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            item.Points.Chart = chart;
         }
     }
 
@@ -124,12 +155,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public Chart()
         {
+            Series = new SeriesCollection(this);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
 
-        public Collection<Series> Series { get; } = new Collection<Series>();
+        public SeriesCollection Series { get; }
 
         public Collection<Legend> Legends { get; } = new Collection<Legend>();
 
