@@ -33,7 +33,7 @@ namespace BellaLia.Tests
             var window = Ui.Invoke(() => { var form = new Form { Text = "Quarterly report" }; form.Show(); return form; });
             TimeSpan totalBefore = DBHandlerService.TrackerService.GetTrackedTimeForToday();
 
-            Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
+            Assert.True(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
             Assert.True(SharedTimer.IsStart);
             Assert.False(string.IsNullOrEmpty(SettingPropertyHelper.GetProperties().LogUniqueId));
             Thread.Sleep(1500);
@@ -63,7 +63,7 @@ namespace BellaLia.Tests
                 ScreenShotSettingList = SettingPropertyHelper.UpdateList(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.IntervalTime, "1")
             });
 
-            Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
+            Assert.True(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
             TestEnvironment.WaitUntil(() => Directory.Exists(TestEnvironment.TrackerFolder) && Directory.GetFiles(TestEnvironment.TrackerFolder, "*.trkd", SearchOption.AllDirectories).Any(), 90, "the first interval's log");
 
             Assert.True(SharedTimer.IsStart);
@@ -74,7 +74,7 @@ namespace BellaLia.Tests
         [Fact]
         public void TheOfflineUploaderSendsTheLogsDeletesTheAcceptedFilesAndRecordsTheSync()
         {
-            Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
+            Assert.True(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
             Thread.Sleep(1000);
             SharedTimer.Stop(LogForEnum.Tracker).Wait();
             string uniqueId = ReadLogsOnDisk().Single().LogUniqueId!;
@@ -95,7 +95,7 @@ namespace BellaLia.Tests
         {
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SelectedProjectId = 99 });
 
-            Assert.False(SharedTimer.Start(LogForEnum.Tracker).Result);
+            Assert.False(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
             Assert.False(SharedTimer.IsStart);
             Assert.False(Directory.Exists(TestEnvironment.TrackerFolder) && Directory.GetFiles(TestEnvironment.TrackerFolder, "*.trkd", SearchOption.AllDirectories).Any());
         }
@@ -111,7 +111,7 @@ namespace BellaLia.Tests
             });
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { ScreenShotSettingList = settings });
 
-            Assert.True(SharedTimer.Start(LogForEnum.Tracker).Result);
+            Assert.True(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
             SharedTimer.Stop().Wait();
 
             Assert.Equal(LogForEnum.Meeting, Assert.Single(ReadLogsOnDisk()).LogFor);

@@ -82,7 +82,7 @@ namespace BellaLia.Tests
         [Fact]
         public void TheReportsShowTheTrackedApplicationsAndTime()
         {
-            Assert.True(SharedTimer.Start(Elbeto.Admin.TrackerApplication.LogForEnum.Tracker).Result);
+            Assert.True(Ui.Await(() => SharedTimer.Start(Elbeto.Admin.TrackerApplication.LogForEnum.Tracker)));
             Thread.Sleep(1200);
             SharedTimer.Stop(Elbeto.Admin.TrackerApplication.LogForEnum.Tracker).Wait();
             Thread.Sleep(3500);
