@@ -54,9 +54,9 @@ namespace BellaLia
                 if (string.IsNullOrEmpty(syncInfo)) continue;
 
                 var syncInfoParts = syncInfo.Split('|');
-                // Entries are "key|value". Only entries that split into exactly two parts with the
-                // AssetSync key count, so a value that itself contains '|' is ignored.
-                if (syncInfoParts.Length == 2 && syncInfoParts[0] == DesktopTrackerVariable.AssetSync)
+                // Entries are "key|value"; an AssetSync entry also carries the user id after the
+                // time, as "AssetSync|time|userId".
+                if (syncInfoParts.Length >= 2 && syncInfoParts[0] == DesktopTrackerVariable.AssetSync)
                 {
                     // This reads the text written by UpdateLastSyncTime, which uses DateTime.Now's
                     // default format. Both sides use the current culture. An unreadable date moves
@@ -103,8 +103,8 @@ namespace BellaLia
 
         /// <summary>
         /// Fetches from the server, stores the result offline and stamps the sync time. It falls
-        /// back to the offline copy only when an exception reaches this method. GetAllAssetsAsync
-        /// reports its own failures and returns null instead of throwing.
+        /// back to the offline copy when the fetch fails or an exception reaches this method.
+        /// GetAllAssetsAsync reports its own failures and returns null instead of throwing.
         /// </summary>
         private async Task<List<GetAssetForViewDto>> SyncAssetListData()
         {
@@ -112,9 +112,13 @@ namespace BellaLia
             {
                 var currentUserId = UserDetailsService.GetUserId();
           
-                // A null result becomes an empty list, and that empty list is then saved and
-                // stamped like a real one.
-                var myAssets = await GetAllAssetsAsync() ?? new List<GetAssetForViewDto>();
+                // A failed fetch (null) keeps the cached assets and leaves the sync time as it
+                // was, so the next load tries again.
+                var myAssets = await GetAllAssetsAsync();
+                if (myAssets == null)
+                {
+                    return LoadAssetsFromLocal();
+                }
 
 
         
@@ -133,7 +137,7 @@ namespace BellaLia
 
         /// <summary>
         /// Returns null, never an empty list, when offline, when the access token fails validation,
-        /// or on error. Callers turn null into an empty list.
+        /// or on error. Callers then keep the cached assets.
         /// </summary>
         private async Task<List<GetAssetForViewDto>> GetAllAssetsAsync()
         {
@@ -359,7 +363,7 @@ namespace BellaLia
                 if (string.IsNullOrWhiteSpace(syncInfo)) continue;
 
                 var syncInfoParts = syncInfo.Split('|');
-                if (syncInfoParts.Length == 2 && syncInfoParts[0] == DesktopTrackerVariable.AssetSync)
+                if (syncInfoParts.Length >= 2 && syncInfoParts[0] == DesktopTrackerVariable.AssetSync)
                 {
                     if (DateTime.TryParse(syncInfoParts[1], out var lastSyncTime))
                     {
@@ -387,7 +391,7 @@ namespace BellaLia
                         syncList.RemoveAt(i);
                     }
                 }
-                syncList.Add($"{DesktopTrackerVariable.AssetSync}|{DateTime.Now}");
+                syncList.Add($"{DesktopTrackerVariable.AssetSync}|{DateTime.Now}|{UserDetailsService.GetUserId()}");
 
                 // Assigned back so a newly created collection is the one that gets saved.
                 properties.SyncDataList = syncList;
@@ -489,13 +493,17 @@ namespace BellaLia
                     MessageBox.Show(DesktopTrackerMessage.InternetConnectionRequired, DesktopTrackerMessage.WarningTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                var assets = await GetAllAssetsAsync()??new List<GetAssetForViewDto>();
+                var assets = await GetAllAssetsAsync();
             
-                SaveAssetsToLocal(assets);
-                await UpdateLastSyncTime();
-                FillAssetsPanel(assets ?? new List<GetAssetForViewDto>());
-                // Because a null fetch result arrives here as an empty list, a failed fetch and an
-                // account with no assets both reach this warning.
+                // A failed fetch (null) leaves the cached assets, the panel and the sync time as
+                // they are.
+                if (assets != null)
+                {
+                    SaveAssetsToLocal(assets);
+                    await UpdateLastSyncTime();
+                    FillAssetsPanel(assets);
+                }
+                // A failed fetch and an account with no assets both reach this warning.
                 if (assets == null || assets.Count == 0)
                 {
                     MessageBox.Show(DesktopTrackerMessage.AssetNotFound, DesktopTrackerMessage.SyncFailed, MessageBoxButtons.OK, MessageBoxIcon.Warning);

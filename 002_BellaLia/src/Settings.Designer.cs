@@ -602,7 +602,7 @@ namespace BellaLia
             // lblSettingHeader
             // 
             this.lblSettingHeader.AutoSize = true;
-            this.lblSettingHeader.Font = new System.Drawing.Font("Segoe UI", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 1, true);
+            this.lblSettingHeader.Font = new System.Drawing.Font("Segoe UI", 17F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 1, false);
             this.lblSettingHeader.ForeColor = System.Drawing.Color.Black;
             this.lblSettingHeader.Location = new System.Drawing.Point(19, 20);
             this.lblSettingHeader.Name = "lblSettingHeader";

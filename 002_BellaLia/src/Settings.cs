@@ -247,9 +247,8 @@ namespace BellaLia
         {
             string? value = SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.TakeScreenshotFrom);
 
-            // Only null counts as missing here, whereas the other settings also treat an empty
-            // string as missing.
-            if (value != null)
+            // Like the other settings, null and an empty string count as missing.
+            if (!string.IsNullOrEmpty(value))
             {
                 // The stored value is the enum's number as text, which Enum.Parse accepts as well
                 // as a member name.
@@ -336,10 +335,10 @@ namespace BellaLia
         private void InitializeQuestionType()
         {
             string? value = SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.QuestionType);
-            if (value != null)
+            if (!string.IsNullOrEmpty(value))
             {
-                // Only null is treated as missing. Stored text is numeric, which Enum.Parse
-                // accepts.
+                // Null and an empty string are treated as missing. Stored text is numeric, which
+                // Enum.Parse accepts.
                 QuestionTypeEnum questionTypeEnum = (QuestionTypeEnum)Enum.Parse(typeof(QuestionTypeEnum), value);
                 lblStngQuestionType.Text = questionTypeEnum.ToString();
             }

@@ -155,8 +155,9 @@ namespace BellaLia
             }
 
             // Disposing the auto-close timer before logging stops its Tick from also recording a
-            // NoResponse after the user has submitted.
-            autoCloseTimer.Dispose();
+            // NoResponse after the user has submitted. There is none when the popup time setting
+            // could not start it.
+            autoCloseTimer?.Dispose();
             autoCloseTimer = null;
 
             UpdateUserAttentivenessLogTable(SharedTimer.CurrentAppMode);

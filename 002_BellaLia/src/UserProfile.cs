@@ -406,6 +406,8 @@ namespace BellaLia
         /// </summary>
         private void FillNewsAlertWrapperPanel(List<NewsAlertDto>? alerts)
         {
+            // The previous alert panels are disposed, which also takes them out of the wrapper.
+            pnlNewsAlertWrapper.Controls.Cast<Control>().ToList().ForEach(control => control.Dispose());
             pnlNewsAlertWrapper.Controls.Clear();
             // Scrolling is switched off while the panel is rebuilt and is re-enabled only when
             // alerts were added.

@@ -65,6 +65,17 @@ namespace BellaLia.Tests
         }
 
         [Fact]
+        public void AnAnswerIsRecordedWhenNoPopupTimeIsSet()
+        {
+            SetPopupSeconds("0");
+            int right = ServerCount(AnswerTypeEnum.CorrectAnswer);
+
+            Answer(correct => correct);
+
+            TestEnvironment.WaitUntil(() => ServerCount(AnswerTypeEnum.CorrectAnswer) == right + 1, what: "the right answer");
+        }
+
+        [Fact]
         public void TheUploaderSendsTheAnswersNotYetSubmitted()
         {
             var unsent = new CreateUserAttentivenessLogDto

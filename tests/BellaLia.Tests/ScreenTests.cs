@@ -29,11 +29,14 @@ namespace BellaLia.Tests
         }
 
         [Fact]
-        public void SettingsWritesDefaultsForMissingKeysAndItsSyncPullsTheServersSettings()
+        public void SettingsWritesDefaultsForMissingOrEmptyKeysAndItsSyncPullsTheServersSettings()
         {
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { ScreenShotSettingList = new StringCollection { DesktopTrackerVariable.TakeScreenshotFrom + "|", DesktopTrackerVariable.QuestionType + "|" } });
             var settings = TestEnvironment.Show(() => new Settings());
             Assert.Equal("5", SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.IntervalTime));
             Assert.Equal("10", SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.ImageQuality));
+            Assert.Equal("Screen", Ui.Invoke(() => TestEnvironment.Field<Label>(settings, "lblStngTakeScreenShotFrom").Text));
+            Assert.Equal("PriorAllSixties", Ui.Invoke(() => TestEnvironment.Field<Label>(settings, "lblStngQuestionType").Text));
 
             Ui.Invoke(() => TestEnvironment.Invoke(settings, "btnSettingSync_Click", settings, EventArgs.Empty));
             var lastSync = TestEnvironment.Field<Label>(settings, "lblSettingLastSync");
@@ -121,6 +124,39 @@ namespace BellaLia.Tests
 
             Assert.Contains("UltraSharp 27", Ui.Invoke(() => TestEnvironment.Texts(offline)));
             Close(offline);
+        }
+
+        [Fact]
+        public void AssetsCachedForOneUserAreNotShownToTheNextUser()
+        {
+            Close(TestEnvironment.Show(() => new MyAsset()));
+            TestEnvironment.SignIn("bob", "Bob#2026", "acme");
+
+            var assets = TestEnvironment.Show(() => new MyAsset());
+
+            var texts = Ui.Invoke(() => TestEnvironment.Texts(assets));
+            Assert.Contains("MacBook Air", texts);
+            Assert.DoesNotContain("ThinkPad T14", texts);
+            Close(assets);
+        }
+
+        [Fact]
+        public void AFailedAssetSyncKeepsTheCachedAssetsAndLeavesTheSyncDue()
+        {
+            Close(TestEnvironment.Show(() => new MyAsset()));
+            var cached = SettingPropertyHelper.GetProperties().MyAssetData.Cast<string>().ToList();
+            // No token is stored any more, so every fetch fails; with no asset sync recorded, one is due.
+            DBHandlerService.DesktopAuthenticationService.ClearTable();
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SyncDataList = new StringCollection { $"{DesktopTrackerVariable.SettingSync}|{DateTime.Now}" } });
+
+            var assets = TestEnvironment.Show(() => new MyAsset());
+            Ui.Invoke(() => TestEnvironment.Invoke(assets, "btnMyAssetSync_Click", assets, EventArgs.Empty));
+            TestEnvironment.WaitUntil(() => Ui.Messages.Contains(DesktopTrackerMessage.AssetNotFound), what: "the sync warning");
+
+            Assert.Contains("ThinkPad T14", Ui.Invoke(() => TestEnvironment.Texts(assets)));
+            Assert.Equal(cached, SettingPropertyHelper.GetProperties().MyAssetData.Cast<string>());
+            Assert.DoesNotContain(SettingPropertyHelper.GetProperties().SyncDataList.Cast<string>(), entry => entry.StartsWith(DesktopTrackerVariable.AssetSync + "|"));
+            Close(assets);
         }
 
         [Fact]

@@ -53,14 +53,20 @@ namespace BellaLia.Tests
             Assert.Equal("http://127.0.0.1:5999", stored.AppBaseUrl);
         }
 
-        [Fact]
-        public void ACorruptSettingsFileIsDeletedAndSignsTheUserOut()
+        /// <summary>Saves the settings, then cuts the file they were saved to short.</summary>
+        private static string DamageTheSettingsFile()
         {
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { Activity = "Before the damage" });
-            // The file the settings were just saved to.
             string userConfig = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData))
                 .GetFiles("user.config", SearchOption.AllDirectories).OrderByDescending(file => file.LastWriteTimeUtc).First().FullName;
             File.WriteAllText(userConfig, "<configuration><userSettings>");
+            return userConfig;
+        }
+
+        [Fact]
+        public void ACorruptSettingsFileIsDeletedAndSignsTheUserOut()
+        {
+            string userConfig = DamageTheSettingsFile();
             int logouts = 0;
             Action onLogout = () => logouts++;
             SettingPropertyHelper.FireLogoutEvent += onLogout;
@@ -75,6 +81,15 @@ namespace BellaLia.Tests
 
             Assert.Equal(1, logouts);
             Assert.DoesNotContain("<configuration><userSettings>", File.Exists(userConfig) ? File.ReadAllText(userConfig) : "");
+        }
+
+        [Fact]
+        public void SettingsThatCannotBeReadCountAsNotSynced()
+        {
+            DamageTheSettingsFile();
+            Properties.Settings.Default.Reload();
+
+            Assert.True(SettingPropertyHelper.IsSettingsNullorEmpty());
         }
 
         [Fact]

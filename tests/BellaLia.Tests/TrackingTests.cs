@@ -91,6 +91,31 @@ namespace BellaLia.Tests
         }
 
         [Fact]
+        public void TheOfflineUploaderGoesPastAnUnreadableRecordAndOneWithoutAProject()
+        {
+            // Both older than the session's log, so the uploader reads them first.
+            string folder = Path.Combine(TestEnvironment.TrackerFolder, "Screenshots_earlier");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "unreadable.trkd"), ElbetoCryptography.Encrypt("{not json"));
+            var noProject = new TrackerLogDTO { UserId = 1, LogUniqueId = "no-project", LogFor = LogForEnum.Tracker, StartTime = DateTime.Now.AddMinutes(-10), EndTime = DateTime.Now.AddMinutes(-5) };
+            File.WriteAllText(Path.Combine(folder, "no-project.trkd"), ElbetoCryptography.Encrypt(JsonSerializer.Serialize(noProject)));
+            Assert.True(Ui.Await(() => SharedTimer.Start(LogForEnum.Tracker)));
+            string uniqueId = SettingPropertyHelper.GetProperties().LogUniqueId;
+            Thread.Sleep(1000);
+            SharedTimer.Stop(LogForEnum.Tracker).Wait();
+            SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { ProjectListData = new StringCollection() });
+            // Files younger than three seconds are left for the next run.
+            Thread.Sleep(3500);
+
+            new OfflineUploaderHelper().ProcessAsync().Wait();
+
+            var stored = server.State()["trackerLogs"]!["1"]!.Select(log => (string?)log["logUniqueId"]).ToList();
+            Assert.Contains(uniqueId, stored);
+            Assert.Contains("no-project", stored);
+            Assert.Equal(new[] { "unreadable.trkd" }, Directory.GetFiles(TestEnvironment.TrackerFolder, "*.trkd", SearchOption.AllDirectories).Select(Path.GetFileName));
+        }
+
+        [Fact]
         public void StartIsRefusedWithoutAProjectThatIsInTheList()
         {
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO { SelectedProjectId = 99 });

@@ -23,11 +23,11 @@ namespace BellaLia.Helper
         /// <summary>
         /// Retrieves a list of assets from the server by making an API request.
         /// The method sends a request to the specified endpoint to fetch assigned assets.
-        /// If the request fails, an empty list is returned. 
+        /// If the request fails, null is returned. 
         /// In case of a successful response, it deserializes the content and returns the 
-        /// assets as a list. If deserialization fails, it returns an empty list as a fallback.
+        /// assets as a list. If deserialization fails, it returns null as well.
         /// </summary>
-        /// <returns>A list of assets or an empty list in case of errors or failure.</returns>
+        /// <returns>A list of assets, or null in case of errors or failure.</returns>
         public static async Task<List<GetAssetForViewDto>> GetAssetsFromServer()
         {
             try
@@ -35,10 +35,10 @@ namespace BellaLia.Helper
                 string apiEndpoint = "api/services/app/DesktopAssets/GetMyAssets";
                 var response = await APIRequestHelper.GetAPI(apiEndpoint, DesktopTrackerMessage.FailedToRetrieveAssets);
 
-                // Every failure yields an empty list, so callers cannot tell a failed fetch from
-                // an employee with no assets.
+                // Every failure yields null, so callers can tell a failed fetch from an employee
+                // with no assets.
                 if (!response.IsSuccessStatusCode)
-                    return new List<GetAssetForViewDto>();
+                    return null;
 
                 string responseContent = await response.Content.ReadAsStringAsync();
                 try
@@ -50,13 +50,13 @@ namespace BellaLia.Helper
                 }
                 catch
                 {
-                    return new List<GetAssetForViewDto>();
+                    return null;
                 }
 
             }
             catch
             {
-                return new List<GetAssetForViewDto>();
+                return null;
             }
         }
 
@@ -83,24 +83,25 @@ namespace BellaLia.Helper
             // Replaced even when the list is empty, so saving no assets clears the cache.
             setting.MyAssetData = assetStringCollection;
             var currentTime = DateTime.Now;
+            long currentUserId = DBHandlerService.UserDetailsService.GetUserId();
             // Update SyncDataList
             var syncList = setting.SyncDataList ?? new StringCollection();
             bool found = false;
             for (int i = 0; i < syncList.Count; i++)
             {
                 string[] parts = syncList[i].Split('|');
-                // Only the first two-part AssetSync entry is updated; if there is none, one is
-                // appended.
-                if (parts.Length == 2 && parts[0] == DesktopTrackerVariable.AssetSync)
+                // Only the first AssetSync entry is updated; if there is none, one is appended. It
+                // keeps the user the assets belong to, which GetAssetsFromOffline checks.
+                if (parts.Length >= 2 && parts[0] == DesktopTrackerVariable.AssetSync)
                 {
-                    syncList[i] = $"{DesktopTrackerVariable.AssetSync}|{currentTime}";
+                    syncList[i] = $"{DesktopTrackerVariable.AssetSync}|{currentTime}|{currentUserId}";
                     found = true;
                     break;
                 }
             }
 
             if (!found)
-                syncList.Add($"{DesktopTrackerVariable.AssetSync}|{currentTime}");
+                syncList.Add($"{DesktopTrackerVariable.AssetSync}|{currentTime}|{currentUserId}");
 
             setting.SyncDataList = syncList;
             SettingPropertyHelper.SetProperties(setting);

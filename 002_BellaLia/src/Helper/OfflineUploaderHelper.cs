@@ -306,7 +306,7 @@ namespace BellaLia.Helper
             {
                 LoggerService.logger.Error("Failed to refresh access token, aborting batch processing");
                 LoggerService.LogToDesktopAuditFile("Failed to refresh access token, aborting batch processing");
-                return (false, 0);
+                return (false, remainingData.Count);
             }
             while (remainingData.Any())
             {
@@ -337,10 +337,13 @@ namespace BellaLia.Helper
                                 failedData[failedPath] = remainingData[failedPath];
                             }
                         }
-                        // When the server names failed paths, the remaining set shrinks to just
-                        // those failed paths still present, and they are sent again as the next
-                        // batch.
-                        remainingData = failedData;
+                        // When the server names failed paths, the rest of this batch is dropped
+                        // from the remaining set; the failed paths still present stay in it and
+                        // are sent again with the records not yet sent.
+                        foreach (var batchItem in currentBatch.Where(batchItem => !failedData.ContainsKey(batchItem.Key)))
+                        {
+                            remainingData.Remove(batchItem.Key);
+                        }
                     }
                     else
                     {
@@ -561,13 +564,30 @@ namespace BellaLia.Helper
                         continue;
                     }
 
-                    TrackerLogDTO? trackingDatalogs = JsonSerializer.Deserialize<TrackerLogDTO>(decryptedData);
+                    TrackerLogDTO? trackingDatalogs;
+                    try
+                    {
+                        trackingDatalogs = JsonSerializer.Deserialize<TrackerLogDTO>(decryptedData);
+                    }
+                    catch (JsonException)
+                    {
+                        trackingDatalogs = null;
+                    }
+
+                    // Like a file that fails to decrypt, a record that is not valid JSON stays on
+                    // disk and is counted as an error, so the files after it are still collected.
+                    if (trackingDatalogs is null)
+                    {
+                        LoggerService.logger.Warn("Failed to read the tracker record in file: " + trackerFile);
+                        errorCount++;
+                        continue;
+                    }
 
                     // A record without a positive project id takes the id from the first "id|..."
-                    // entry of ProjectListData.
+                    // entry of ProjectListData; with no stored project it is sent as it is.
                     if (trackingDatalogs is not null && trackingDatalogs.ProjectId <= 0)
                     {
-                        string[] firstProject = SettingPropertyHelper.GetProperties().ProjectListData[0].Split('|');
+                        string[]? firstProject = SettingPropertyHelper.GetProperties()?.ProjectListData?.Cast<string>().FirstOrDefault()?.Split('|');
                         if (firstProject != null && firstProject.Count() > 0)
                         {
                             trackingDatalogs.ProjectId = Convert.ToInt32(firstProject[0]);

@@ -448,7 +448,7 @@ namespace BellaLia.Helper
                 return null;
             }
 
-            var response = await APIRequestHelper.GetAPI("api/services/app/desktoptenantsettings/gettrackersettings", DesktopTrackerMessage.FailedToRetrieveTrackerSettings);
+            using var response = await APIRequestHelper.GetAPI("api/services/app/desktoptenantsettings/gettrackersettings", DesktopTrackerMessage.FailedToRetrieveTrackerSettings);
             
             if (response.IsSuccessStatusCode)
             {
@@ -602,10 +602,10 @@ namespace BellaLia.Helper
             LoggerService.logger.Info("Checking if settings are null or empty");
             
             // Counts as not synced when any of these three keys is missing, empty or "0"; other
-            // screenshot keys are not checked.
-            if (IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.ImageQuality)) ||
-                IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.IntervalTime)) ||
-                IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.IdleTime)))
+            // screenshot keys are not checked. Unreadable settings count as missing.
+            if (IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties()?.ScreenShotSettingList, DesktopTrackerVariable.ImageQuality)) ||
+                IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties()?.ScreenShotSettingList, DesktopTrackerVariable.IntervalTime)) ||
+                IsNullOrEmptyOrZero(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties()?.ScreenShotSettingList, DesktopTrackerVariable.IdleTime)))
             {
                 LoggerService.logger.Warn("Settings are null or empty");
                 return true;

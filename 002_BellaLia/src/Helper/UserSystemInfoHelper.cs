@@ -193,7 +193,7 @@ namespace BellaLia.Helper
             {
                 List<GPUInfo> gpuInfoList = new List<GPUInfo>();
 
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_VideoController");
+                using ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_VideoController");
                 foreach (ManagementObject queryObj in searcher.Get())
                 {
                     string? name = queryObj["Name"]?.ToString();

@@ -55,24 +55,24 @@ namespace SignalR_Implementation
             #endregion
 
             #region on System Config Sync Request receive 
-            _connection.On<List<long>>("SystemConfigSyncRequestFromWeb", (userIdList) =>
+            _connection.On<List<long>>("SystemConfigSyncRequestFromWeb", async (userIdList) =>
             {
                 long userId = UserDetailsService.GetUserId();
                 if (userIdList.Contains(userId))
                 {
-                    SyncDataHandler.SyncSystemConfigurationAsync();
+                    await SyncDataHandler.SyncSystemConfigurationAsync();
                     System.Windows.Forms.MessageBox.Show("sync the user system information.");
                 }
             });
             #endregion
 
             #region on Project List Sync Request receive 
-            _connection.On<List<long>>("ProjectListSyncRequestFromWeb", (userIdList) =>
+            _connection.On<List<long>>("ProjectListSyncRequestFromWeb", async (userIdList) =>
             {
                 long userId = UserDetailsService.GetUserId();
                 if (userIdList.Contains(userId))
                 {
-                    SyncDataHandler.SyncProjectAsync();
+                    await SyncDataHandler.SyncProjectAsync();
                     System.Windows.Forms.MessageBox.Show("sync the Projects list.");
                 }
             });
@@ -130,11 +130,12 @@ namespace SignalR_Implementation
                     DesktopAuthTokenHelper.SaveAccessTokenToDB(deserializedResult);
                     var userDetails = UserDetailsService.GetUserDetails();
                     var userName = userDetails.Name;
-                    // From a non-UI thread, both home form calls are marshalled onto its thread.
+                    // From a non-UI thread, both home form calls are started on its thread and
+                    // awaited in turn, so SetUserAsync starts after ValidateUser has finished.
                     if(Program.homeForm.InvokeRequired)
                     {
-                        Program.homeForm.Invoke(new Action(async() => await Program.homeForm.ValidateUser()));
-                        Program.homeForm.Invoke(new Action(async() => await Program.homeForm.SetUserAsync(userName)));
+                        await (Task)Program.homeForm.Invoke(new Func<Task>(() => Program.homeForm.ValidateUser()));
+                        await (Task)Program.homeForm.Invoke(new Func<Task>(() => Program.homeForm.SetUserAsync(userName)));
 
 
                     }
