@@ -195,6 +195,8 @@ namespace BellaLia
             };
 
             t.Start();
+            // Released with the form, also when the answer comes before the countdown ends.
+            FormClosed += (s, e) => t.Dispose();
         }
     }
 }

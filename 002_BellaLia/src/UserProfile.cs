@@ -141,9 +141,10 @@ namespace BellaLia
         /// </summary>
         public static async Task<CurrentUserProfileEditDto> GetProfileForHomePageAsync()
         {
-            // A form is constructed but never shown, only to reuse LoadCurrentUserProfile. That
-            // call also fills this form's labels and refreshes the locally saved user record.
-            var userProfileForm = new UserProfile();
+            // A form is constructed but never shown, only to reuse LoadCurrentUserProfile, and is
+            // disposed after. That call also fills this form's labels and refreshes the locally
+            // saved user record.
+            using var userProfileForm = new UserProfile();
             var profile = await userProfileForm.LoadCurrentUserProfile();
             return profile;
         }

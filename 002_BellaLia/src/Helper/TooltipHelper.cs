@@ -64,7 +64,7 @@ namespace BellaLia.Helper
 
             tooltip.Draw += (s, e) =>
             {
-                Font font = SystemFonts.DefaultFont;
+                using Font font = SystemFonts.DefaultFont;
 
                 int padding = 10;
                 // Insets the text by padding on every side. The 20 px added in Popup equals 2 ×
