@@ -13,7 +13,7 @@ trap 'kill $server 2>/dev/null' EXIT
 until curl -s "http://127.0.0.1:$port/" >/dev/null; do sleep 0.5; done
 echo "Server stand-in on http://127.0.0.1:$port (enter it in the welcome wizard)"
 
-cd 002_BellaLia/src/bin/Debug/net48
+cd BellaLia/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
     mono BellaLia.exe
 else
