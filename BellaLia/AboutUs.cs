@@ -34,24 +34,24 @@ namespace BellaLia
             textBoxDescription.Text = ProductInformationHelper.AssemblyDescription;
 
             // Show Text Color
-            List<Label> lblOne = new List<Label>();
-            List<Label> lblTwo = new List<Label>();
-            lblOne.Add(labelProductName);
-            lblOne.Add(labelVersion);
-            lblOne.Add(labelCopyright);
-            lblOne.Add(labelCompanyName);
-            lblTwo.Add(lblProductNameValue);
-            lblTwo.Add(lblProductVersionValue);
-            lblTwo.Add(lblCopyrightValue);
-            lblTwo.Add(lblCompanyNameValue);
+            List<Label> captionLabels = new List<Label>();
+            List<Label> valueLabels = new List<Label>();
+            captionLabels.Add(labelProductName);
+            captionLabels.Add(labelVersion);
+            captionLabels.Add(labelCopyright);
+            captionLabels.Add(labelCompanyName);
+            valueLabels.Add(lblProductNameValue);
+            valueLabels.Add(lblProductVersionValue);
+            valueLabels.Add(lblCopyrightValue);
+            valueLabels.Add(lblCompanyNameValue);
             // The description caption joins the black captions. The description text box is not a
             // Label, so neither list recolors it.
-            lblOne.Add(lblDescription);
+            captionLabels.Add(lblDescription);
 
             // These colors replace the designer's fore colors, so captions show black and values
             // show gray.
-            LabelHelper.ChangeForeColor(lblOne, Color.Black);
-            LabelHelper.ChangeForeColor(lblTwo, Color.Gray);
+            LabelHelper.ChangeForeColor(captionLabels, Color.Black);
+            LabelHelper.ChangeForeColor(valueLabels, Color.Gray);
         }
 
         #endregion

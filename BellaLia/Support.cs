@@ -98,17 +98,17 @@ namespace BellaLia
         {
            
             // Determine the scale factor to decide which image size to load (e.g., 1.0, 1.25)
-            string scaleFolder = WindowHelper.GetWindowScaleImageSize(this);
+            string suffix = WindowHelper.GetWindowScaleImageSize(this);
 
             // These replace the _100 images set in InitializeComponent, so the designer images
-            // show only until Load runs. All seven icons use the same scaleFolder.
-            picHelpSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgHelpSupportCard, scaleFolder);
-            picFeatureOneSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgFeatureOneSupportCard, scaleFolder);
-            picFeatureTwoSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgFeatureTwoSupportCard, scaleFolder);
-            picReachUsSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgReachUsSupportCard, scaleFolder);
-            picMailSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgMailSupportCard, scaleFolder);
-            picWebSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgWebSupportCard, scaleFolder);
-            SuportCardIcon.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgSuportCardIcon, scaleFolder);
+            // show only until Load runs. All seven icons use the same suffix.
+            picHelpSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgHelpSupportCard, suffix);
+            picFeatureOneSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgFeatureOneSupportCard, suffix);
+            picFeatureTwoSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgFeatureTwoSupportCard, suffix);
+            picReachUsSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgReachUsSupportCard, suffix);
+            picMailSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgMailSupportCard, suffix);
+            picWebSupportCard.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgWebSupportCard, suffix);
+            SuportCardIcon.Image = WindowHelper.TryGetScaledImage(DesktopTrackerVariable.ImgSuportCardIcon, suffix);
         }
 
 

@@ -57,11 +57,11 @@ namespace BellaLia
         {
             try
             {
-                int popupMilliseconds = Convert.ToInt32(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.DisappearQuestionPopupTime));
+                int popupSeconds = Convert.ToInt32(SettingPropertyHelper.GetListProperties(SettingPropertyHelper.GetProperties().ScreenShotSettingList, DesktopTrackerVariable.DisappearQuestionPopupTime));
 
                 autoCloseTimer = new System.Windows.Forms.Timer
                 {
-                    Interval = popupMilliseconds * 1000
+                    Interval = popupSeconds * 1000
                 };
 
                 autoCloseTimer.Tick += (s, e) =>

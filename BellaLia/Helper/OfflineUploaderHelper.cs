@@ -30,13 +30,13 @@ namespace BellaLia.Helper
         {
 
             LoggerService.logger.Info("Starting OfflineUploaderHelper");
-            StringCollection getAllSettings = SettingPropertyHelper.GetProperties().SyncDataDurationInfoList;
+            StringCollection durationInfoList = SettingPropertyHelper.GetProperties().SyncDataDurationInfoList;
             int timerIntervalSeconds = 60;
-            if (getAllSettings != null)
+            if (durationInfoList != null)
             {
-                foreach (var item1 in getAllSettings)
+                foreach (var durationInfo in durationInfoList)
                 {
-                    string[] intervalInfo = item1.Split('|');
+                    string[] intervalInfo = durationInfo.Split('|');
                     if (intervalInfo.Length == 2)
                     {
                         // The first matching entry wins; later duplicates are ignored.

@@ -411,13 +411,13 @@ namespace BellaLia.Helper
             string? fetchedValue = null;
             foreach (string item in list)
             {
-                string[] sampleData = item.Split("|");
+                string[] itemParts = item.Split("|");
                 // Items not of the form key|value are skipped, and the first matching key wins.
-                if (sampleData.Count() == 2)
+                if (itemParts.Count() == 2)
                 {
-                    if (sampleData[0] == listProperty)
+                    if (itemParts[0] == listProperty)
                     {
-                        fetchedValue = sampleData[1];
+                        fetchedValue = itemParts[1];
                         break;
                     }
                 }

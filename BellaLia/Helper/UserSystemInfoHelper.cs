@@ -689,13 +689,13 @@ namespace BellaLia.Helper
             var syncDataList = SettingPropertyHelper.GetProperties().SyncDataList;
             // Local time, formatted with the current culture's default DateTime format, so the
             // stored text varies with the culture.
-            var projectSyncTime = DateTime.Now;
+            var syncTime = DateTime.Now;
             if (syncDataList == null || syncDataList.Count == 0)
             {
                 // A null or empty list is replaced by a new collection holding only this entry.
                 syncDataList = new System.Collections.Specialized.StringCollection
                 {
-                    DesktopTrackerVariable.UserSystemInfoSync + "|" + projectSyncTime.ToString()
+                    DesktopTrackerVariable.UserSystemInfoSync + "|" + syncTime.ToString()
                 };
             }
             else
@@ -710,7 +710,7 @@ namespace BellaLia.Helper
                         var syncItem = syncInfoParts[0];
                         if (syncItem == DesktopTrackerVariable.UserSystemInfoSync)
                         {
-                            syncDataList[i] = DesktopTrackerVariable.UserSystemInfoSync + "|" + projectSyncTime.ToString();
+                            syncDataList[i] = DesktopTrackerVariable.UserSystemInfoSync + "|" + syncTime.ToString();
                             isUpdated = true;
                             break;
                         }
@@ -718,7 +718,7 @@ namespace BellaLia.Helper
                 }
                 if (!isUpdated)
                 {
-                    syncDataList.Add(DesktopTrackerVariable.UserSystemInfoSync + "|" + projectSyncTime.ToString());
+                    syncDataList.Add(DesktopTrackerVariable.UserSystemInfoSync + "|" + syncTime.ToString());
                 }
             }
             SettingPropertyHelper.SetProperties(new SettingPropertiesDTO

@@ -34,20 +34,20 @@ namespace BellaLia.Helper
         /// </summary>
         public static Image? TryGetScaledImage(string baseName, string suffix, bool isSelectedImage = false)
         {
-            string fullName = baseName + "_100";
-            string fileName = baseName + suffix;
+            string fallbackName = baseName + "_100";
+            string scaledName = baseName + suffix;
 
             if (isSelectedImage == true)
             {
-                fileName = baseName + "_blue" + suffix;
-                fullName = baseName + "_blue_100";
+                scaledName = baseName + "_blue" + suffix;
+                fallbackName = baseName + "_blue_100";
             }
 
-            var image = Resources.ResourceManager.GetObject(fileName) as Image;
+            var image = Resources.ResourceManager.GetObject(scaledName) as Image;
             if (image == null)
             {
                 // If no scaled image found, use the 100% image
-                image = Resources.ResourceManager.GetObject(fullName) as Image;
+                image = Resources.ResourceManager.GetObject(fallbackName) as Image;
             }
 
             return image;
