@@ -129,9 +129,7 @@ namespace BellaLia
             catch (Exception ex)
             {
                 MessageBox.Show($"Error syncing assets: {ex.Message}", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                var localAssets = LoadAssetsFromLocal() ?? new List<GetAssetForViewDto>();
-               
-                return localAssets;
+                return LoadAssetsFromLocal() ?? new List<GetAssetForViewDto>();
             }
         }
 

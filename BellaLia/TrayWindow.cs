@@ -370,7 +370,7 @@ namespace BellaLia
             {
                 // On failure the error is logged and button visibility stays as it was.
                 LoggerService.logger.Error("Error checking ZeroClick setting: " + ex.Message);
-                LoggerService.LogToDesktopAuditFile("Error checking ZeroClick setting: " + ex.Message, null, "CheckZeroClickOnTrayWindow", 314);
+                LoggerService.LogToDesktopAuditFile("Error checking ZeroClick setting: " + ex.Message);
             }
         }
     }

@@ -121,13 +121,12 @@ namespace BellaLia
                     LoggerService.logger.Info($"[UpdateUserAttentivenessLogTable] API Response: {apiResponse.StatusCode}, Reason: {apiResponse.ReasonPhrase}");
                 }
 
-                bool isSubmited =  isSubmitted;
                 var sqliteHelper = new SQLiteOperationHelper();
                 var logService = new UserAttentivenessLogService(sqliteHelper);
 
                 // The row is stored locally whether or not the post succeeded, flagged by
-                // isSubmited. If PostAPI throws, the catch skips this save.
-                logService.InsertOrUpdateLog(createUserAttentivenessLogDto, isSubmited);
+                // isSubmitted. If PostAPI throws, the catch skips this save.
+                logService.InsertOrUpdateLog(createUserAttentivenessLogDto, isSubmitted);
 
                 LoggerService.logger.Info($"[UpdateUserAttentivenessLogTable] Log saved locally for UserId={createUserAttentivenessLogDto.UserId}");
 

@@ -145,8 +145,7 @@ namespace BellaLia
             // disposed after. That call also fills this form's labels and refreshes the locally
             // saved user record.
             using var userProfileForm = new UserProfile();
-            var profile = await userProfileForm.LoadCurrentUserProfile();
-            return profile;
+            return await userProfileForm.LoadCurrentUserProfile();
         }
         #endregion
         #region AlertList
@@ -229,7 +228,7 @@ namespace BellaLia
                                 userProfileInfoFound = true;
                                 // The default window is 2880 minutes (48 hours). It is used when
                                 // no duration entry is found or when the entry is malformed,
-                                // because the break at 218 leaves the default in place.
+                                // because the break below leaves the default in place.
                                 int userProfileSyncTimeInterval = 2880;
 
                                 if (SyncDataDurationInfoList != null)
@@ -382,11 +381,9 @@ namespace BellaLia
 
                 // A successful reply with no items yields an empty list, while a failed call or an
                 // invalid token yields null. FillNewsAlertWrapperPanel treats both the same way.
-                var alerts = wrapper?.Result?.Items?
+                return wrapper?.Result?.Items?
                     .Select(x => x.NewsAlert)
                     .ToList() ?? new List<NewsAlertDto>();
-
-                return alerts;
             }
             else
             {

@@ -123,9 +123,7 @@ namespace BellaLia.Helper
 
                 string jsonResponse = await response.Content.ReadAsStringAsync();
                 var apiResponse = JsonConvert.DeserializeObject<ApiResponseWrapper<UserProductivityDetailedDto>>(jsonResponse);
-                var data = apiResponse?.Result;
-
-                return data;
+                return apiResponse?.Result;
             }
             catch (Exception ex)
             {
@@ -180,8 +178,7 @@ namespace BellaLia.Helper
                 string jsonResponse = await response.Content.ReadAsStringAsync();
                 var apiResponse = JsonConvert.DeserializeObject<ApiResponseWrapper<List<GetUserReportViewDto>>>(jsonResponse);
 
-                var data = apiResponse.Result;
-                return data;
+                return apiResponse.Result;
             }
             catch (Exception)
             {

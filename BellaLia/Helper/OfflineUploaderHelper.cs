@@ -17,7 +17,7 @@ namespace BellaLia.Helper
     {
         private System.Threading.Timer? _timer;
         private readonly HttpClient _httpClient;
-        private readonly string _apiUrl = Convert.ToString("api/services/app/desktoptrackeractivitylog/batchcreatetrackerdata");
+        private readonly string _apiUrl = "api/services/app/desktoptrackeractivitylog/batchcreatetrackerdata";
         private readonly string rootfolderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DesktopTracker");
         private bool _isProcessing = false;
 
@@ -77,7 +77,7 @@ namespace BellaLia.Helper
                 return;
             }
             long userId = UserDetailsService.GetUserId();
-            string desktopAuthtoken = DesktopAuthenticationService.GetToken(Convert.ToInt64(userId));
+            string desktopAuthtoken = DesktopAuthenticationService.GetToken(userId);
             if (string.IsNullOrEmpty(desktopAuthtoken))
             {
                 LoggerService.logger.Warn("Access token is empty, skipping offline data processing");

@@ -63,7 +63,7 @@ namespace BellaLia.Helper
         public static bool ValidateAccessToken()
         {
             long currId = UserDetailsService.GetUserId();
-            string accessToken = DesktopAuthenticationService.GetToken(Convert.ToInt64(currId));
+            string accessToken = DesktopAuthenticationService.GetToken(currId);
             if (string.IsNullOrEmpty(accessToken))
             {
                 LoggerService.logger.Warn("Access token is empty, skipping offline data processing");

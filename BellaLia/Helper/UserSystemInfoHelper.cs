@@ -561,14 +561,12 @@ namespace BellaLia.Helper
         {
             int defStatus = (productState >> 8) & 0xFF;
 
-            string defs = defStatus switch
+            return defStatus switch
             {
                 0x00 => "Outdated",
                 0x10 => "Up to date",
                 _ => $"Unknown status (0x{defStatus:X2})"
             };
-
-            return defs;
         }
 
         /// <summary>

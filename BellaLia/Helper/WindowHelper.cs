@@ -77,8 +77,7 @@ namespace BellaLia.Helper
                 float dpi = g.DpiX;
                 // Scale is a percentage of 96 DPI taken from the horizontal DPI only: 120 gives
                 // 125, 144 gives 150, and 168 gives 175.
-                int scale = (int)Math.Round((dpi / 96f) * 100f); // Calculate scaling based on DPI
-                return scale;
+                return (int)Math.Round((dpi / 96f) * 100f); // Calculate scaling based on DPI
             }
         }
     }

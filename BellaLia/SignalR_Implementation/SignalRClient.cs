@@ -14,7 +14,7 @@ namespace SignalR_Implementation
     public class SignalRClient
     {
         private HubConnection _connection;
-        private readonly string _apiUrl = Convert.ToString(APIUrlHelper.SignalR.SignalRConnectionAPI);
+        private readonly string _apiUrl = APIUrlHelper.SignalR.SignalRConnectionAPI;
 
         public async Task Start()
         {
