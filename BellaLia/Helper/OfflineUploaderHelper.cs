@@ -525,8 +525,8 @@ namespace BellaLia.Helper
             int errorCount = 0;
             try
             {
-                var filePath = GetAllTrkdFiles();
-                foreach (var trackerFile in filePath)
+                var trackerFiles = GetAllTrkdFiles();
+                foreach (var trackerFile in trackerFiles)
                 {
                     // Connectivity is checked before each file. On loss, collection stops and the
                     // records gathered so far are still returned.
@@ -564,19 +564,19 @@ namespace BellaLia.Helper
                         continue;
                     }
 
-                    TrackerLogDTO? trackingDatalogs;
+                    TrackerLogDTO? trackerLog;
                     try
                     {
-                        trackingDatalogs = JsonSerializer.Deserialize<TrackerLogDTO>(decryptedData);
+                        trackerLog = JsonSerializer.Deserialize<TrackerLogDTO>(decryptedData);
                     }
                     catch (JsonException)
                     {
-                        trackingDatalogs = null;
+                        trackerLog = null;
                     }
 
                     // Like a file that fails to decrypt, a record that is not valid JSON stays on
                     // disk and is counted as an error, so the files after it are still collected.
-                    if (trackingDatalogs is null)
+                    if (trackerLog is null)
                     {
                         LoggerService.logger.Warn("Failed to read the tracker record in file: " + trackerFile);
                         errorCount++;
@@ -585,23 +585,23 @@ namespace BellaLia.Helper
 
                     // A record without a positive project id takes the id from the first "id|..."
                     // entry of ProjectListData; with no stored project it is sent as it is.
-                    if (trackingDatalogs is not null && trackingDatalogs.ProjectId <= 0)
+                    if (trackerLog is not null && trackerLog.ProjectId <= 0)
                     {
                         string[]? firstProject = SettingPropertyHelper.GetProperties()?.ProjectListData?.Cast<string>().FirstOrDefault()?.Split('|');
                         if (firstProject != null && firstProject.Count() > 0)
                         {
-                            trackingDatalogs.ProjectId = Convert.ToInt32(firstProject[0]);
+                            trackerLog.ProjectId = Convert.ToInt32(firstProject[0]);
                         }
                     }
                     // An empty FileBytes array is sent as null.
-                    if (trackingDatalogs.FileBytes != null && !trackingDatalogs.FileBytes.Any())
+                    if (trackerLog.FileBytes != null && !trackerLog.FileBytes.Any())
                     {
-                        trackingDatalogs.FileBytes = null;
+                        trackerLog.FileBytes = null;
                     }
                     var currentUserId = UserDetailsService.GetUserId();
                     // Records of a different user are skipped and left on disk for that user's
                     // session.
-                    if (trackingDatalogs.UserId != currentUserId)
+                    if (trackerLog.UserId != currentUserId)
                     {
                         LoggerService.logger.Warn("Login User is not same as JSON log data user in file: " + trackerFile);
                         errorCount++;
@@ -609,7 +609,7 @@ namespace BellaLia.Helper
                     }
                     // Records are keyed by full file path; the server echoes these keys back, and
                     // they decide which files are deleted.
-                    allTrackingData[trackerFile] = trackingDatalogs;
+                    allTrackingData[trackerFile] = trackerLog;
                     processedCount++;
                 }
                 LoggerService.logger.Info($"Collected {processedCount} valid tracking records, {errorCount} errors encountered");
