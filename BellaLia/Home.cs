@@ -362,6 +362,12 @@ namespace BellaLia
 
         private async void OnFireLogout()
         {
+            // Once signed out, a further refused request leaves the Login screen shown as it is.
+            if (currentScreen is Login)
+            {
+                LoggerService.logger.Info("Already signed out, Login stays");
+                return;
+            }
             await SignOutAsync();
         }
 

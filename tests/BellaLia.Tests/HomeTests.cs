@@ -185,5 +185,28 @@ namespace BellaLia.Tests
             TestEnvironment.WaitUntil(() => Screen() is Login, what: "the Login screen");
             Assert.False(TokenHelper.ValidateAccessToken());
         }
+
+        [Fact]
+        public void ARefusedRequestAfterTheSignOutLeavesTheLoginScreenAndWhatIsTypedInIt()
+        {
+            TestEnvironment.SignIn("alice", TestEnvironment.AlicePassword);
+            OpenHome();
+            TestEnvironment.WaitUntil(() => Screen() is TrackerScreen, what: "the tracker screen");
+            TestEnvironment.WaitForFirstSyncs();
+            string endedToken = APIRequestHelper.DesktopAuthToken!;
+            server.EndSession(endedToken);
+            Assert.Null(SettingPropertyHelper.GetSettingsFromServer().Result);
+            TestEnvironment.WaitUntil(() => Screen() is Login && !Ui.Invoke(() => TestEnvironment.Field<bool>(home!, "isSigningOut")), what: "the sign-out");
+            var login = (Login)Screen()!;
+            Ui.Invoke(() => TestEnvironment.Field<TextBox>(login, "txtEmail").Text = "alice");
+
+            // The uploader's next batch still carries the ended token.
+            APIRequestHelper.DesktopAuthToken = endedToken;
+            Assert.False(APIRequestHelper.GetAPI(APIUrlHelper.TrackerLog.GetTrackerSettingsAPI, DesktopTrackerMessage.FailedToRetrieveTrackerSettings).Result.IsSuccessStatusCode);
+            TestEnvironment.WaitUntil(() => !Ui.Invoke(() => TestEnvironment.Field<bool>(home!, "isSigningOut")), what: "no sign-out running");
+
+            Assert.Same(login, Screen());
+            Assert.Equal("alice", Ui.Invoke(() => TestEnvironment.Field<TextBox>(login, "txtEmail").Text));
+        }
     }
 }
