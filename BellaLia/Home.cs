@@ -362,23 +362,18 @@ namespace BellaLia
 
         private async void OnFireLogout()
         {
-            // Once signed out, a further refused request leaves the Login screen shown as it is.
-            if (currentScreen is Login)
-            {
-                LoggerService.logger.Info("Already signed out, Login stays");
-                return;
-            }
             await SignOutAsync();
         }
 
         /// <summary>
         /// Ends the session: tracking stops, the server ends the token, and the token, user and
-        /// settings stored here are cleared before Login shows. A sign-out already running is not
-        /// started again (the server may refuse the token it is ending).
+        /// settings stored here are cleared before Login shows. A sign-out already running, or one
+        /// already done (Login shows), is not started again: the server may refuse the token it is
+        /// ending, and later requests still carry it, so the Login shown and what is typed in it stay.
         /// </summary>
         private async Task SignOutAsync()
         {
-            if (isSigningOut)
+            if (isSigningOut || currentScreen is Login)
             {
                 return;
             }
