@@ -585,7 +585,7 @@ namespace BellaLia.Helper
 
                     // A record without a positive project id takes the id from the first "id|..."
                     // entry of ProjectListData; with no stored project it is sent as it is.
-                    if (trackerLog is not null && trackerLog.ProjectId <= 0)
+                    if (trackerLog.ProjectId <= 0)
                     {
                         string[]? firstProject = SettingPropertyHelper.GetProperties()?.ProjectListData?.Cast<string>().FirstOrDefault()?.Split('|');
                         if (firstProject != null && firstProject.Count() > 0)
